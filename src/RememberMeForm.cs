@@ -528,7 +528,8 @@ namespace RememberMe
 		{
 			try
 			{
-				foreach(ListViewItem SingleListViewItem in lVSavedAlerts.Items)
+				// Over a copy of the items, so that removing one below does not end the loop.
+				foreach(ListViewItem SingleListViewItem in new System.Collections.ArrayList(lVSavedAlerts.Items))
 				{
 					// Matching is an exact string compare against the current long time string, so
 					// an alert fires only if a tick lands within its second. Ticks run every 1000
@@ -585,22 +586,13 @@ namespace RememberMe
 								// a snooze and the entry is kept.
 								if(mySettings.AutoDeleteMessage == true && Properties.Settings.Default.MessageDialogTime == Convert.ToDateTime(SingleListViewItem.SubItems[1].Text))
 								{
-									// Removing from Items while the foreach enumerates them throws
-									// on the next step; the empty catch then ends this tick, so
-									// later alerts due in the same second are not checked.
 									lVSavedAlerts.Items.Remove(SingleListViewItem);
 									SaveSavedAlert();
 								}
 								else
 								{
-									// The postponed time is written back only in memory;
-									// SaveSavedAlert is not called here, so a restart reloads the
-									// original time.
 									SingleListViewItem.SubItems[1].Text = (Properties.Settings.Default.MessageDialogTime).ToLongTimeString();
-									// Inserting the item at its own index puts an item already in
-									// the list into it again; any exception from that is swallowed
-									// by the catch below, and the tick stops there.
-									lVSavedAlerts.Items.Insert(lVSavedAlerts.Items.IndexOf(SingleListViewItem), SingleListViewItem);
+									SaveSavedAlert();
 									Properties.Settings.Default.MessageDialogMessage = "";
 									Properties.Settings.Default.MessageDialogText = "";
 								}
@@ -676,19 +668,22 @@ namespace RememberMe
 		{
 			LoadConfigSettings();
 			// With autostart on, the form opens minimised, which by the Resize handler hides it to
-			// the tray.
+			// the tray. ShowInTaskbar comes first: it recreates the window, and under Mono that
+			// hangs once the window is minimised and hidden.
 			if (Properties.Settings.Default.StartWithWindows == true)
 			{
-				this.WindowState = FormWindowState.Minimized;
 				this.ShowInTaskbar = false;
+				this.WindowState = FormWindowState.Minimized;
 			}
 		}
 
 		void LoadConfigSettings ()
 		{
 			// A fresh Settings instance is made after each settings dialog so the timer reads
-			// updated values.
+			// updated values; Settings.Default is read again too, so that saving it at exit
+			// does not write back the values from before the dialog.
 			mySettings = new Properties.Settings();
+			Properties.Settings.Default.Reload();
 		}
 		#endregion
 
