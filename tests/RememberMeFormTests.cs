@@ -105,7 +105,6 @@ namespace RememberMe.Tests
                 Application.DoEvents();
         }
 
-
         static string Record(string name, DateTime time, string message)
         {
             return string.Join(Environment.NewLine, name, time.ToLongTimeString(), time.ToShortDateString(), message, "", "");
