@@ -54,6 +54,11 @@ namespace RememberMe
 		private Properties.Settings mySettings;
 		private string _command;
 		private bool isOpen = false;
+		// Vom Lese-Thread gefüllt, erst nach seinem Ende in die Liste übernommen.
+		private System.Collections.Generic.List<ListViewItem> ReadAlerts = new System.Collections.Generic.List<ListViewItem>();
+		// Ende des zuletzt geprüften Zeitraums; beim Start eine Sekunde zurück, damit die laufende
+		// Sekunde noch geprüft wird.
+		private DateTime LastAlertCheck = DateTime.Now.AddSeconds(-1);
 		#endregion
 
 		#region WIN-API-Funktion mciSendString aus winmm.dll einbinden
@@ -452,6 +457,7 @@ namespace RememberMe
 			// FileReadingThread
 			// 
 			this.FileReadingThread.DoWork += new System.ComponentModel.DoWorkEventHandler(this.FileReading_DoWork);
+			this.FileReadingThread.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.FileReading_RunWorkerCompleted);
 			// 
 			// RememberMeForm
 			// 
@@ -494,8 +500,8 @@ namespace RememberMe
 		{
 			InitializeComponent();
 
-			// The worker adds to lVSavedAlerts from a background thread, and it starts before the
-			// sorter and timers are set up.
+			// The worker reads the file in the background; the entries it read are added to
+			// lVSavedAlerts on the UI thread once it has finished.
 			FileReadingThread.RunWorkerAsync();
 
 			lvwColumnSorter = new ListViewColumnSorter ();
@@ -528,14 +534,16 @@ namespace RememberMe
 		{
 			try
 			{
+				// Each tick checks every second since the previous tick, so a second that no tick
+				// landed in is not skipped. The field moves on before any dialog opens, so a tick
+				// that runs while a dialog is shown does not check the same seconds again.
+				DateTime PreviousCheck = LastAlertCheck;
+				DateTime CheckTime = LastAlertCheck = DateTime.Now;
 				// Over a copy of the items, so that removing one below does not end the loop.
 				foreach(ListViewItem SingleListViewItem in new System.Collections.ArrayList(lVSavedAlerts.Items))
 				{
-					// Matching is an exact string compare against the current long time string, so
-					// an alert fires only if a tick lands within its second. Ticks run every 1000
-					// ms and a modal dialog blocks the UI thread, so a second can be skipped and
-					// that alert then never fires.
-					if(SingleListViewItem.SubItems[1].Text == DateTime.Now.ToLongTimeString())
+					DateTime AlertTime;
+					if(DateTime.TryParse(SingleListViewItem.SubItems[1].Text, out AlertTime) && AlertTime > PreviousCheck && AlertTime <= CheckTime)
 					{
 						// The date check uses the same short date format that bAddAlert_Click and
 						// the editor write, so a change of system culture between saving and
@@ -546,15 +554,15 @@ namespace RememberMe
 							if (mySettings.AlerWithSound == true)
 							{
 								SoundOpen(mySettings.FILE_SOUND);
-								// Both branches make the same call, so ShowMessageDialog has no
-								// effect on playback here.
+								// Only the message window closes the sound, so without it the sound
+								// plays once.
 								if(mySettings.ShowMessageDialog == true)
 								{
 									SoundPlay(mySettings.LoopSound);
 								}
 								else
 								{
-									SoundPlay(mySettings.LoopSound);
+									SoundPlay(false);
 								}
 							}
 
@@ -607,6 +615,7 @@ namespace RememberMe
 				// TimeOfDay.ToString() gives "hh:mm:ss" followed by fractional seconds; Remove(8)
 				// keeps the first eight characters, e.g. "14:05:09.1234567" becomes "14:05:09".
 				tBCurrentTime.Text = (DateTime.Now).TimeOfDay.ToString().Remove(8);
+				tBCurrentDate.Text = (DateTime.Today).ToShortDateString ();
 			}
 			catch
 			{
@@ -723,10 +732,13 @@ namespace RememberMe
 						startupKey.SetValue(AppName, System.Windows.Forms.Application.ExecutablePath.ToString());
 						startupKey.Close();
 					}
+					else
+						startupKey.Close();
 				}
 				else
 					// Schlüssel-Option entfernen, falls vorhanden...
 				{
+					startupKey.Close();
 					startupKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(runKey, true);
 					// Passing false makes deletion of a missing value a no-op rather than an
 					// error.
@@ -920,7 +932,7 @@ namespace RememberMe
 					// one blank separator line, matching what SaveSavedAlert writes. A file whose
 					// line count is not a multiple of five shifts every later record; ReadLine
 					// past the end yields null for the missing fields.
-					lVSavedAlerts.Items.Add(new ListViewItem(new String[] {MyFile.ReadLine(), MyFile.ReadLine(), MyFile.ReadLine(), MyFile.ReadLine()}));
+					ReadAlerts.Add(new ListViewItem(new String[] {MyFile.ReadLine(), MyFile.ReadLine(), MyFile.ReadLine(), MyFile.ReadLine()}));
 					MyFile.ReadLine(); //Leerzeile auslassen
 				}
 				MyFile.Close();
@@ -935,6 +947,11 @@ namespace RememberMe
 				createFile.Close();
 			} // try-catch
 		} // FileReading_DoWork()
+
+		private void FileReading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			lVSavedAlerts.Items.AddRange(ReadAlerts.ToArray());
+		}
 		#endregion
 
 		private void MainMenuSettings_Click(object sender, EventArgs e)
@@ -964,6 +981,9 @@ namespace RememberMe
 
 		public void SoundOpen(string sFileName)
 		{
+			// Ein nach einem Ballon-Tipp noch offener Sound belegt den Alias.
+			if (isOpen)
+				SoundClose();
 			//Datei öffnen
 			_command = "open \"" + sFileName + "\" type mpegvideo alias MediaFile";
 			mciSendString(_command, null, 0, IntPtr.Zero);

@@ -58,8 +58,6 @@ namespace RememberMe
                 FilePath = mySettings.FILE_SOUND;
                 SoundFileSelect.Items.Add(System.IO.Path.GetFileName(mySettings.FILE_SOUND));
                 // Index 2 is the file name added on the line above, after "Default" and "Eigener".
-                // Selecting it runs SoundFileSelect_SelectedIndexChanged, whose default branch
-                // leaves FilePath alone, so FilePath must be set first.
                 SoundFileSelect.SelectedIndex = 2;
             }
 
@@ -110,6 +108,9 @@ namespace RememberMe
                     break;
                 case 1: //customsound
                     openFileDialog1.ShowDialog();
+                    break;
+                case 2: // gespeicherter eigener Sound
+                    FilePath = mySettings.FILE_SOUND;
                     break;
                 default:
                     break;

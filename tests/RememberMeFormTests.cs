@@ -165,6 +165,11 @@ namespace RememberMe.Tests
             File.Delete("SavedAlerts.txt");
             Start();
             AssertSaved("");
+
+            // Viele Einträge kommen alle und in ihrer Reihenfolge in die Liste, die das Fenster zugleich aufbaut.
+            saved = string.Concat(Enumerable.Range(0, 1000).Select(n => Record("Eintrag " + n, Later, "")));
+            Start(saved);
+            AssertSaved(saved);
         }
 
         [Test]
@@ -221,17 +226,22 @@ namespace RememberMe.Tests
         [Test]
         public void AlertsDueInTheSameSecondAllFireAndAreDeleted()
         {
-            Start(Record("Zahnarzt", Later, "Termin") + Record("Anruf", Later, "Mama anrufen"));
-            ListViewItem second = List.Items[1];
-            answers.Enqueue(dialog =>
-            {
-                MakeDue(second);
-                Field<Button>(dialog, "bOK").PerformClick();
-            });
+            string sport = Record("Sport", Later, "");
+            Start(Record("Zahnarzt", Later, "Termin") + Record("Anruf", Later, "Mama anrufen") + sport);
+            answers.Enqueue(dialog => Field<Button>(dialog, "bOK").PerformClick());
             MakeDue(List.Items[0]);
+            MakeDue(List.Items[1]);
             Tick();
             CollectionAssert.AreEqual(new[] { "ErinnereMich... - Zahnarzt", "ErinnereMich... - Anruf" }, shown.Select(dialog => dialog.Text));
             Assert.AreEqual("Termin", Field<TextBox>(shown[0], "tBMessage").Text);
+            AssertSaved(sport);
+
+            // Eine Sekunde ohne Tick: die Erinnerung darin kommt beim nächsten Tick.
+            Thread.Sleep(1000);
+            MakeDue(List.Items[0]);
+            Thread.Sleep(1000);
+            Tick();
+            Assert.AreEqual(3, shown.Count);
             AssertSaved("");
         }
 
@@ -239,13 +249,11 @@ namespace RememberMe.Tests
         public void PostponedAlertIsSavedWithItsNewTimeAndTheNextStillFires()
         {
             Start(Record("Zahnarzt", Later, "Termin") + Record("Anruf", Later, "Mama anrufen"));
-            ListViewItem second = List.Items[1];
             DateTime postponed = DateTime.Today.AddHours(23).AddMinutes(45);
             string savedWhenSecondFired = null;
             answers.Enqueue(dialog =>
             {
                 Field<DateTimePicker>(dialog, "dtpPostponeTime").Value = postponed;
-                MakeDue(second);
                 Field<Button>(dialog, "bPostpone").PerformClick();
             });
             answers.Enqueue(dialog =>
@@ -254,6 +262,7 @@ namespace RememberMe.Tests
                 dialog.Close();
             });
             MakeDue(List.Items[0]);
+            MakeDue(List.Items[1]);
             Tick();
             Assert.AreEqual(2, shown.Count);
             string kept = Record("Zahnarzt", postponed, "Termin");
@@ -344,6 +353,9 @@ namespace RememberMe.Tests
                 string[] boxes = { "StartWithWindows", "AutoDelete", "ShowMessageDialog", "MessageDialogInForeground", "SoundRepeat", "SoundFileSelect" };
                 offered = string.Join(" ", boxes.Select(box => Field<ComboBox>(dialog, box).Text));
                 Field<ComboBox>(dialog, "SoundRepeat").SelectedIndex = 1;
+                // Zurück vom Standardton zum gespeicherten eigenen Ton.
+                Field<ComboBox>(dialog, "SoundFileSelect").SelectedIndex = 0;
+                Field<ComboBox>(dialog, "SoundFileSelect").SelectedIndex = 2;
                 Field<Button>(dialog, "Save").PerformClick();
             });
             Click("MainMenuSettings");
@@ -357,12 +369,15 @@ namespace RememberMe.Tests
         public void BalloonTipAlarmOpensNoDialogAndKeepsTheAlert()
         {
             Settings.Default.ShowMessageDialog = false;
+            Settings.Default.LoopSound = true;
             Settings.Default.Save();
             Start(Record("Zahnarzt", Later, "Termin"));
             MakeDue(List.Items[0]);
             Tick();
             Assert.AreEqual(0, shown.Count);
             Assert.AreEqual(1, List.Items.Count);
+            // Ohne Fenster, das den Ton schließt, wird er nur einmal gespielt.
+            Assert.AreEqual("play MediaFile", Field<string>(form, "_command"));
         }
 
         [Test]
