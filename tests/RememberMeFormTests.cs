@@ -146,11 +146,9 @@ namespace RememberMe.Tests
             Raise(Field<System.Windows.Forms.Timer>(form, "Timer1"), "OnTick", EventArgs.Empty);
         }
 
-        // Stellt die Erinnerung auf die laufende Sekunde, früh genug in ihr, dass der Tick sie noch darin prüft.
+        // Stellt die Erinnerung auf die laufende Sekunde; der nächste Tick prüft sie.
         static void MakeDue(ListViewItem item)
         {
-            while (DateTime.Now.Millisecond > 500)
-                Thread.Sleep(10);
             item.SubItems[1].Text = DateTime.Now.ToLongTimeString();
             item.SubItems[2].Text = DateTime.Now.ToShortDateString();
         }
