@@ -452,7 +452,7 @@ namespace RememberMe
 			// MemoryManagmentTimer
 			// 
 			this.MemoryManagmentTimer.Interval = 300000;
-			this.MemoryManagmentTimer.Tick += new System.EventHandler(this.timer2_Tick);
+			this.MemoryManagmentTimer.Tick += new System.EventHandler(this.MemoryManagmentTimer_Tick);
 			// 
 			// FileReadingThread
 			// 
@@ -515,7 +515,7 @@ namespace RememberMe
 			this.MemoryManagmentTimer.Start();
 
 			MemoryManagement MemManagement = new MemoryManagement();
-			// Runs once at startup; timer2_Tick repeats it every 300000 ms (5 minutes).
+			// Runs once at startup; MemoryManagmentTimer_Tick repeats it every 300000 ms (5 minutes).
 			MemManagement.Reduce();
 		}
 		#endregion
@@ -624,7 +624,7 @@ namespace RememberMe
 		} // Timer1 tick
 		#endregion
 
-		private void timer2_Tick(object sender, EventArgs e)
+		private void MemoryManagmentTimer_Tick(object sender, EventArgs e)
 		{
 			// Speichermanagement alle 5 Minuten aufrufen
 			try
