@@ -729,7 +729,7 @@ namespace RememberMe
 					{
 						startupKey.Close();
 						startupKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(runKey, true);
-						startupKey.SetValue(AppName, System.Windows.Forms.Application.ExecutablePath.ToString());
+						startupKey.SetValue(AppName, System.Windows.Forms.Application.ExecutablePath);
 						startupKey.Close();
 					}
 					else
